@@ -19,7 +19,7 @@ namespace ConsoleApp6
             Console.WriteLine("Default Code 'help' ");
             Console.WriteLine("");
             Console.Write("Waiting for you to type ... : ");
-            // A null from ReadLine at end of input matches no case and falls to default.
+            // A null from ReadLine at end of input ends the prompt, as "exit" does.
             switch (Console.ReadLine())
             {
                 case "h":
@@ -44,6 +44,7 @@ namespace ConsoleApp6
                     Console.WriteLine(" 3 => Size : 7216 ; (.) Logical ; (.) Beginning of this space ; Use as : Ext4jouraling file system ; Mount point : /home ");
                     break;
 
+                case null:
                 case "exit":
                     Environment.Exit(0);
                     break;
@@ -69,8 +70,8 @@ namespace ConsoleApp6
             // Resetting here keeps the background set by default from carrying into the next
             // banner.
             Console.ResetColor();
-            // Calling itself after every command keeps the prompt looping. Only "exit" ends it,
-            // through Environment.Exit, so the shown code never returns from here.
+            // Calling itself after every command keeps the prompt looping. Only "exit" or the end of
+            // input ends it, through Environment.Exit, so the shown code never returns from here.
             ruan();
 
         }
