@@ -71,7 +71,7 @@ namespace ConsoleApp6
             // banner.
             Console.ResetColor();
             // Calling itself after every command keeps the prompt looping. Only "exit" or the end of
-            // input ends it, through Environment.Exit, so the shown code never returns from here.
+            // input ends it, through Environment.Exit, so it never returns from here.
             ruan();
 
         }
@@ -79,7 +79,7 @@ namespace ConsoleApp6
         static void Main(string[] args)
         {
             ruan();
-            // Reached only if ruan returns, which the shown cases never do.
+            // Reached only if ruan returns, which it never does.
             Console.ReadKey();
         }
     }
